@@ -1,0 +1,9 @@
+using System;
+
+namespace MvcSample.DependencyInjection
+{
+    public interface IClientFactory
+    {
+        IClientProvider GetClientProvider(Type contract);
+    }
+}

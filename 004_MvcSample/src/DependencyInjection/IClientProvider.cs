@@ -1,0 +1,9 @@
+namespace MvcSample.DependencyInjection
+{
+    public interface IClientProvider
+    {
+        object GetProxy();
+        void Open();
+        void Close();
+    }
+}
