@@ -18,7 +18,7 @@ namespace DependencyInjectionUnitTests
         /// MSTest creates a new class instance per test, so each test gets fresh mocks and
         /// Times.Once counts start at zero.
         /// </summary>
-        Mock<MvcSample.DependencyInjection.IClientFactory> mockProxy = new Mock<IClientFactory>();
+        Mock<MvcSample.DependencyInjection.IClientFactory> mockClientFactory = new Mock<IClientFactory>();
         Mock<IClientProvider> mockProvider = new Mock<IClientProvider>();
         Mock<IProductService> mockService = new Mock<IProductService>();
 
@@ -44,13 +44,13 @@ namespace DependencyInjectionUnitTests
             mockProvider.Setup(x => x.GetProxy()).Returns(mockService.Object);
             // The provider is returned only when asked for typeof(IProductService); any other type
             // gets Moq's default null.
-            mockProxy.Setup(x => x.GetClientProvider(typeof(IProductService))).Returns(
+            mockClientFactory.Setup(x => x.GetClientProvider(typeof(IProductService))).Returns(
                 mockProvider.Object);
 
             // The factory method hands back the same mock every time, so the interceptor reaches
             // these setups.
             container.Register(
-                Component.For<IClientFactory>().UsingFactoryMethod<IClientFactory>(() => mockProxy.Object));
+                Component.For<IClientFactory>().UsingFactoryMethod<IClientFactory>(() => mockClientFactory.Object));
         }
 
         [TestMethod]
@@ -70,7 +70,7 @@ namespace DependencyInjectionUnitTests
         }
 
         [TestMethod]
-        public void Can_call_service_with_overloaded_method()
+        public void Can_call_service_method_with_an_argument()
         {
             IProductService service = container.Resolve<IProductService>();
 
