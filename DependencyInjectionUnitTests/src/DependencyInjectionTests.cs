@@ -18,7 +18,7 @@ namespace DependencyInjectionUnitTests
         /// MSTest creates a new class instance per test, so each test gets fresh mocks and
         /// Times.Once counts start at zero.
         /// </summary>
-        Mock<MvcSample.DependencyInjection.IClientFactory> mockClientFactory = new Mock<IClientFactory>();
+        Mock<IClientFactory> mockClientFactory = new Mock<IClientFactory>();
         Mock<IClientProvider> mockProvider = new Mock<IClientProvider>();
         Mock<IProductService> mockService = new Mock<IProductService>();
 
@@ -33,7 +33,7 @@ namespace DependencyInjectionUnitTests
             // add the WcfInterceptor
             container.Register(
                 Component.For<Castle.DynamicProxy.IInterceptor>()
-                    .ImplementedBy<MvcSample.DependencyInjection.WcfInterceptor>()
+                    .ImplementedBy<WcfInterceptor>()
                     .Named("wcf"));
 
             // configure Castle to intercept calls to IProductService
@@ -60,7 +60,7 @@ namespace DependencyInjectionUnitTests
             // whose calls all pass through the "wcf" interceptor.
             IProductService service = container.Resolve<IProductService>();
 
-            IList<Product> products = service.GetProducts();
+            service.GetProducts();
 
             mockService.Verify(x => x.GetProducts(), Times.Once());
             // Open and Close each once per call show the client is opened and closed around every
@@ -74,7 +74,7 @@ namespace DependencyInjectionUnitTests
         {
             IProductService service = container.Resolve<IProductService>();
 
-            IList<Product> products = service.GetProductsByCategory("category");
+            service.GetProductsByCategory("category");
 
             mockService.Verify(x => x.GetProductsByCategory("category"), Times.Once());
             mockProvider.Verify(x => x.Open(), Times.Once());
